@@ -126,12 +126,13 @@ namespace PELDEBEX.Library.MixerControls {
 
     #region Methods (private)
     /// <summary>
-    /// Only unsubscribes from line events; m_mixers stays alive and is reused by the next initMixer
-    /// call.
+    /// Unsubscribes from line events and forgets the bound line; m_mixers stays alive and is reused
+    /// by the next initMixer call.
     /// </summary>
     private void closeMixer() {
       if (m_mixers != null) {
         m_mixer.MixerLineChanged -= new Mixer.MixerLineChangeHandler(MixerLineChanged);
+        m_mixerLine = null;
       }
     }
 
