@@ -9,7 +9,7 @@ namespace PELDEBEX.Library.WaveLibMixer.AudioMixer {
   /// The machine's mixers: every Mixers hands out the same two Mixer objects.
   /// </summary>
   public class Mixers {
-    public const string DefaultCardName = "Stand-in Sound Card";
+    private const string DefaultCardName = "Stand-in Sound Card";
     private static Mixer s_playback;
     private static Mixer s_recording;
 
