@@ -85,7 +85,7 @@ namespace PELDEBEX.Library.MixerControls {
       }
       // Playback always takes the first user line; recording takes the selected input, or the
       // first if none is selected.
-      if (m_mixer.UserLines.Count == 1 || mixerType == MixerType.Playback) m_mixerLine = m_mixer.UserLines[0];
+      if (m_mixer.UserLines.Count == 1 || (mixerType == MixerType.Playback && m_mixer.UserLines.Count > 0)) m_mixerLine = m_mixer.UserLines[0];
       else if (m_mixer.UserLines.Count > 0) {
         foreach (MixerLine mixerLine in m_mixer.UserLines) {
           if (mixerLine.Selected) {
@@ -111,8 +111,15 @@ namespace PELDEBEX.Library.MixerControls {
 					value = vol1 > vol2 ? vol1 : vol2;
 				}
         // A negative volume means the line has no volume control; the slider then stays at its old
-        // value and is disabled.
-        if (value >= 0) m_trackBar.Value = value;
+        // value and is disabled. The shown value is not written back, so a stereo balance stays.
+        if (value >= 0) {
+          m_ifAvoidEvents = true;
+          try {
+            m_trackBar.Value = value;
+          } finally {
+            m_ifAvoidEvents = false;
+          }
+        }
         else {
           // На микше входа не обнаружено ни одного управляющего элемента, поэтому,
           // отображаем слайдер только для информации
@@ -138,9 +145,9 @@ namespace PELDEBEX.Library.MixerControls {
 
     #region Events
     private void m_trackBar_ValueChanged(object sender, EventArgs e) {
-      // Set while the slider follows an outside change, so the new position is not written back to
-      // the line.
-      if (m_ifAvoidEvents) return;
+      // Set while the slider follows the line, so the new position is not written back to it; an
+      // unbound slider has no line to write to.
+      if (m_ifAvoidEvents || m_mixerLine == null) return;
       // Channel.All sets both channels to the slider value, which can undo a left/right balance.
       m_mixerLine.Channel = Channel.All;
       m_mixerLine.Volume = m_trackBar.Value;

@@ -41,6 +41,7 @@ namespace PELDEBEX.Library.MixerControls.Tests {
       playback.Volume = 20000;
       m_control.initMixer(MixerType.Playback);
       Assert.Equal(30000, m_slider.Value);
+      Assert.Equal(20000, volume(playback, Channel.Right));
 
       m_recording.UserLines[0].Volume = 1000;
       m_recording.UserLines[1].Volume = 2000;
@@ -58,11 +59,9 @@ namespace PELDEBEX.Library.MixerControls.Tests {
       Assert.False(m_slider.Enabled);
       Assert.True(m_control.Enabled);
 
-      ctrlInputVolume noLines = new ctrlInputVolume();
-      m_form.Controls.Add(noLines);
       m_recording.UserLines.Clear();
-      noLines.initMixer(MixerType.Recording);
-      Assert.False(noLines.Enabled);
+      m_control.initMixer(MixerType.Recording);
+      Assert.False(m_control.Enabled);
     }
 
     [Fact]
