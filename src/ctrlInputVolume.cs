@@ -163,13 +163,13 @@ namespace PELDEBEX.Library.MixerControls {
         int value;
         if (line.Channels != 2) value = line.Volume;
         else {
-          int iSet;
-          int iSet2;
+          int vol1;
+          int vol2;
           line.Channel = WaveLibMixer.AudioMixer.Channel.Left;
-          iSet = line.Volume;
+          vol1 = line.Volume;
           line.Channel = WaveLibMixer.AudioMixer.Channel.Right;
-          iSet2 = line.Volume;
-          value = iSet > iSet2 ? iSet : iSet2;
+          vol2 = line.Volume;
+          value = vol1 > vol2 ? vol1 : vol2;
         }
         if (value >= 0) m_trackBar.Value = value;
       } finally {
