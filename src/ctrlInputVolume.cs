@@ -165,9 +165,9 @@ namespace PELDEBEX.Library.MixerControls {
         else {
           int vol1;
           int vol2;
-          line.Channel = WaveLibMixer.AudioMixer.Channel.Left;
+          line.Channel = Channel.Left;
           vol1 = line.Volume;
-          line.Channel = WaveLibMixer.AudioMixer.Channel.Right;
+          line.Channel = Channel.Right;
           vol2 = line.Volume;
           value = vol1 > vol2 ? vol1 : vol2;
         }
